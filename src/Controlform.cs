@@ -525,13 +525,12 @@ namespace WindowsMediaCentreMobileRemote
 
         private void disconnect()
         {
+            // disconnected is set before the goodbye, so Start's checkTimer notices a failed
+            // connect too, where statusSocket is null or never connected and the goodbye throws.
+            disconnected = true;
             try
             {
-                // The goodbye message needs statusSocket. When it is null the
-                // NullReferenceException is swallowed, so the form stays open and disconnected is
-                // not set.
                 send("msgbox \"Remote Control\" \"" + statusSocket.LocalEndPoint.ToString() + " disconnected\" 5");
-                disconnected = true;
                 // disconnect is also called from socket callbacks on worker threads, where Close
                 // is a cross-thread call.
                 this.Close();
