@@ -299,7 +299,12 @@ namespace WindowsMediaCentreMobileRemote
                 }
                 catch (System.Net.Sockets.SocketException)
                 {
-                    disconnect();
+                    // disconnect's own goodbye comes through here too, so a disconnect already
+                    // under way is not started again.
+                    if (!disconnected)
+                    {
+                        disconnect();
+                    }
                 }
         }
 
@@ -505,6 +510,12 @@ namespace WindowsMediaCentreMobileRemote
                 // guiTimer on the UI thread without any lock.
                 SocketPacket theSockId = (SocketPacket)asyn.AsyncState;
                 int iRx = theSockId.thisSocket.EndReceive(asyn);
+                // A receive of 0 bytes means the controller closed the connection.
+                if (iRx == 0)
+                {
+                    disconnect();
+                    return;
+                }
                 // The extra char stays '\0' and ends up at the end of szData. Each receive is
                 // parsed on its own, so a key=value line split across two reads is seen only in
                 // pieces.
@@ -513,8 +524,8 @@ namespace WindowsMediaCentreMobileRemote
                 d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
                 System.String szData = new System.String(chars);
                 parseRecData(szData);
-                // Re-arming happens only after a successful parse. A non-socket exception thrown
-                // by parseRecData propagates out of the callback and stops further receives.
+                // Re-arming happens only after data was received and parsed. A non-socket exception
+                // thrown by parseRecData propagates out of the callback and stops further receives.
                 WaitForData();
             }
             catch (System.Net.Sockets.SocketException)

@@ -19,6 +19,7 @@ namespace VmcController
         private TcpListener statusListener;
         private TcpListener commandListener;
         private readonly List<Socket> statusClients = new List<Socket>();
+        private readonly List<Socket> commandClients = new List<Socket>();
 
         public void Start()
         {
@@ -27,12 +28,24 @@ namespace VmcController
         }
 
         /// <summary>
-        /// Stops listening; connections already made stay open until the process ends.
+        /// Stops listening and closes the connections already made, as the controller does when it
+        /// stops.
         /// </summary>
         public void Stop()
         {
             statusListener.Stop();
             commandListener.Stop();
+            foreach (List<Socket> clients in new[] { statusClients, commandClients })
+            {
+                lock (clients)
+                {
+                    foreach (Socket client in clients)
+                    {
+                        client.Close();
+                    }
+                    clients.Clear();
+                }
+            }
         }
 
         public void SendStatus(string line)
@@ -86,6 +99,10 @@ namespace VmcController
 
         private void ReadCommands(Socket client)
         {
+            lock (commandClients)
+            {
+                commandClients.Add(client);
+            }
             Thread thread = new Thread(() =>
             {
                 try

@@ -339,6 +339,27 @@ namespace WindowsMediaCentreMobileRemote.Tests
         }
     }
 
+    public class ControllerGoneTests
+    {
+        [Fact]
+        public void ControllerStoppingDisconnectsTheRemote()
+        {
+            ControllerStandIn controller = new ControllerStandIn();
+            controller.Start();
+            Controlform remote = new Controlform("127.0.0.1", false, true);
+            remote.Show();
+            Assert.True(remote.connected);
+            controller.Stop();
+            DateTime deadline = DateTime.Now.AddSeconds(5);
+            while (!remote.disconnected && DateTime.Now < deadline)
+            {
+                Thread.Sleep(10);
+            }
+            Assert.True(remote.disconnected);
+            remote.Dispose();
+        }
+    }
+
     public class FailedConnectTests
     {
         [Fact]
