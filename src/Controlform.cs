@@ -56,6 +56,7 @@ namespace WindowsMediaCentreMobileRemote
         private string oldTrack = "";
         private string oldArtist = "";
         private string updateTime = "";
+        private string partLine = "";
 
         private int cuttoffL = 25;
         private int cuttoffS = 31;
@@ -158,8 +159,8 @@ namespace WindowsMediaCentreMobileRemote
         {
             screenWidth = this.Width;
             screenHeight = this.Height;
-            // connect runs before the first paint. On failure, disconnect can close the form while
-            // it is still loading.
+            // connect runs before the first paint. On failure, disconnect closes the form once it
+            // has loaded.
             connect();
             controlBackground.Invalidate();
             controlBackground.Update();
@@ -310,14 +311,27 @@ namespace WindowsMediaCentreMobileRemote
 
         private void SendCallback(IAsyncResult ar)
         {
+            Socket sock = (Socket)ar.AsyncState;
             try
             {
-                Socket sock = (Socket)ar.AsyncState;
                 sock.EndSend(ar);
             }
             catch (System.Net.Sockets.SocketException)
             {
-                disconnect();
+                // As in send, a disconnect already under way is not started again.
+                if (!disconnected)
+                {
+                    disconnect();
+                }
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            // After a disconnect the goodbye is the last send, so the socket is closed once it
+            // has gone.
+            if (disconnected)
+            {
+                sock.Close();
             }
         }
 
@@ -436,26 +450,26 @@ namespace WindowsMediaCentreMobileRemote
                 currentMedia.totalTracks = parsedata(data, "TotalTracks");
             }
          
+            // A numeric value that is empty or not a number reads as 0.
             if (data.Contains("TrackDuration"))
             {
-                currentMedia.trackDuration = Convert.ToInt32(parsedata(data, "TrackDuration"));
+                int.TryParse(parsedata(data, "TrackDuration"), out currentMedia.trackDuration);
             }
             if (data.Contains("TrackTime"))
             {
-                currentMedia.trackTime = Convert.ToInt32(parsedata(data, "TrackTime"));
+                int.TryParse(parsedata(data, "TrackTime"), out currentMedia.trackTime);
             }
             // MediaTime writes into trackDuration as well. When both keys arrive in one chunk, the
             // MediaTime value wins because it is applied last.
             if (data.Contains("MediaTime"))
             {
-                currentMedia.trackDuration = Convert.ToInt32(parsedata(data, "MediaTime"));
+                int.TryParse(parsedata(data, "MediaTime"), out currentMedia.trackDuration);
             }
             if (data.Contains("Volume"))
             {
-                currentMedia.volume = Convert.ToInt32(parsedata(data, "Volume"));
+                int.TryParse(parsedata(data, "Volume"), out currentMedia.volume);
             }
-            // Only TrackNumber has its conversion guarded. A non-numeric value clears it, which in
-            // turn blanks the track counter label.
+            // A non-numeric TrackNumber clears it, which in turn blanks the track counter label.
             try
             {
                 if (data.Contains("TrackNumber"))
@@ -473,7 +487,7 @@ namespace WindowsMediaCentreMobileRemote
         private string parsedata(string data, string key)
         {
             // "-1" is the value returned for a missing or malformed field. Numeric callers
-            // therefore get -1 from Convert.ToInt32.
+            // therefore read -1.
             string temp = "-1";
             try
             {
@@ -516,14 +530,14 @@ namespace WindowsMediaCentreMobileRemote
                     disconnect();
                     return;
                 }
-                // The extra char stays '\0' and ends up at the end of szData. Each receive is
-                // parsed on its own, so a key=value line split across two reads is seen only in
-                // pieces.
-                char[] chars = new char[iRx + 1];
+                // Only whole lines are parsed. A key=value line split across two reads waits in
+                // partLine until the rest of it arrives.
+                char[] chars = new char[iRx];
                 System.Text.Decoder d = System.Text.Encoding.ASCII.GetDecoder();
                 d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
-                System.String szData = new System.String(chars);
-                parseRecData(szData);
+                System.String szData = partLine + new System.String(chars);
+                partLine = szData.Substring(szData.LastIndexOf('\n') + 1);
+                parseRecData(szData.Substring(0, szData.Length - partLine.Length));
                 // Re-arming happens only after data was received and parsed. A non-socket exception
                 // thrown by parseRecData propagates out of the callback and stops further receives.
                 WaitForData();
@@ -531,6 +545,10 @@ namespace WindowsMediaCentreMobileRemote
             catch (System.Net.Sockets.SocketException)
             {
                 disconnect();
+            }
+            catch (ObjectDisposedException)
+            {
+                // disconnect closed the status socket while this receive was pending.
             }
         }
 
@@ -542,13 +560,21 @@ namespace WindowsMediaCentreMobileRemote
             try
             {
                 send("msgbox \"Remote Control\" \"" + statusSocket.LocalEndPoint.ToString() + " disconnected\" 5");
-                // disconnect is also called from socket callbacks on worker threads, where Close
-                // is a cross-thread call.
-                this.Close();
+                // The command socket is closed in SendCallback, once the goodbye has gone.
+                statusSocket.Close();
             }
             catch
             {
                 
+            }
+            try
+            {
+                // Close is posted to the form's own thread: disconnect is also called from socket
+                // callbacks on worker threads, and from Load while the form is still being shown.
+                BeginInvoke(new MethodInvoker(Close));
+            }
+            catch
+            {
             }
         }
 
@@ -1209,8 +1235,7 @@ namespace WindowsMediaCentreMobileRemote
 
         private void menuItem16_Click(object sender, EventArgs e)
         {
-            // disconnect closes the form before Exit. If disconnect fails silently, Exit still
-            // ends the app.
+            // disconnect says goodbye and posts the form's Close; Exit ends the app either way.
             disconnect();
             Application.Exit();
         }

@@ -34,6 +34,11 @@ namespace WindowsMediaCentreMobileRemote
 
         private void MyForm_Resize(object sender, EventArgs e)
         {
+            // The image being replaced is released first.
+            if (pictureBox2.Image != null)
+            {
+                pictureBox2.Image.Dispose();
+            }
             // Widths above 480 are treated as landscape and get the horizontal background.
             if (Width > 480)
             {
@@ -321,6 +326,7 @@ namespace WindowsMediaCentreMobileRemote
             }
             catch
             {
+                checkTimer.Enabled = false;
                 controller = null;
                 Show();
                 showMessage("disconnected from " + address);

@@ -135,6 +135,9 @@ namespace WindowsMediaCentreMobileRemote.Tests
             Start start = new Start();
             typeof(Start).GetField("address", Members).SetValue(start, "127.0.0.1");
             Call(start, "connect");
+            // Start's checkTimer would show Start, and so its expiry message, in a later test's
+            // DoEvents.
+            ((System.Windows.Forms.Timer)Get(start, "checkTimer")).Enabled = false;
             remote = (Controlform)Get(start, "controller");
 
             Assert.True(remote.connected);
@@ -263,6 +266,12 @@ namespace WindowsMediaCentreMobileRemote.Tests
             WaitForMedia("trackNumber", "");
             Call(remote, "guiTimer_Tick", this, EventArgs.Empty);
             Assert.Equal("", ((Label)Get(remote, "tracknumberlabel")).Text);
+
+            // A value that is not a number reads as 0, and the lines after it still arrive.
+            standIn.Controller.SendStatus("Volume=loud");
+            standIn.Controller.SendStatus("TrackTime=60");
+            WaitForMedia("trackTime", 60);
+            Assert.Equal(0, Get(Get(remote, "currentMedia"), "volume"));
         }
 
         [Fact]
@@ -316,7 +325,15 @@ namespace WindowsMediaCentreMobileRemote.Tests
             Menu("menuItem15");
             Expect("msgbox \"Remote Control\" \"" + endPoint + " disconnected\" 5");
             Assert.True(remote.disconnected);
+            Application.DoEvents();
             Assert.True(remote.IsDisposed);
+            Assert.False(remote.statusSocket.Connected);
+            DateTime deadline = DateTime.Now.AddSeconds(5);
+            while (remote.controlSocket.Connected && DateTime.Now < deadline)
+            {
+                Thread.Sleep(10);
+            }
+            Assert.False(remote.controlSocket.Connected);
         }
 
         [Fact]
@@ -349,14 +366,25 @@ namespace WindowsMediaCentreMobileRemote.Tests
             Controlform remote = new Controlform("127.0.0.1", false, true);
             remote.Show();
             Assert.True(remote.connected);
-            controller.Stop();
-            DateTime deadline = DateTime.Now.AddSeconds(5);
-            while (!remote.disconnected && DateTime.Now < deadline)
+            // As on Windows, Windows Forms now refuses calls from other threads, so a Close made
+            // from the socket callback's thread would fail.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                Thread.Sleep(10);
+                controller.Stop();
+                DateTime deadline = DateTime.Now.AddSeconds(5);
+                while (!remote.IsDisposed && DateTime.Now < deadline)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
             }
             Assert.True(remote.disconnected);
-            remote.Dispose();
+            Assert.True(remote.IsDisposed);
         }
     }
 
@@ -369,7 +397,8 @@ namespace WindowsMediaCentreMobileRemote.Tests
             remote.Show();
             Assert.False(remote.connected);
             Assert.True(remote.disconnected);
-            remote.Dispose();
+            Application.DoEvents();
+            Assert.True(remote.IsDisposed);
         }
     }
 }
