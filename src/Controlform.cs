@@ -199,20 +199,20 @@ namespace WindowsMediaCentreMobileRemote
                         {
 
                             //get endpoint for remote application
-                            IPEndPoint controlEndpoint = new IPEndPoint(addr, 40400);
+                            IPEndPoint endpoint = new IPEndPoint(addr, 40400);
                             //create socket
-                            statusSocket = new Socket(controlEndpoint.AddressFamily,
+                            statusSocket = new Socket(endpoint.AddressFamily,
                                             SocketType.Stream, ProtocolType.Tcp);
                             //connect to remote
-                            statusSocket.Connect(controlEndpoint);
+                            statusSocket.Connect(endpoint);
 
 
                             // Two separate connections are made. Status data is read from port
                             // 40400, and commands are written to port 40500.
-                            controlEndpoint = new IPEndPoint(addr, 40500);
-                            controlSocket = new Socket(controlEndpoint.AddressFamily,
+                            endpoint = new IPEndPoint(addr, 40500);
+                            controlSocket = new Socket(endpoint.AddressFamily,
                                             SocketType.Stream, ProtocolType.Tcp);
-                            controlSocket.Connect(controlEndpoint);
+                            controlSocket.Connect(endpoint);
 
                             try
                             {
@@ -488,7 +488,7 @@ namespace WindowsMediaCentreMobileRemote
         {
             // "-1" is the value returned for a missing or malformed field. Numeric callers
             // therefore read -1.
-            string temp = "-1";
+            string value = "-1";
             try
             {
                 if (data.Contains(key))
@@ -498,21 +498,21 @@ namespace WindowsMediaCentreMobileRemote
                         // A value is read from "key=" up to the next CRLF, and then "key=" is
                         // stripped off. If the key appears only without "=", or the line has no
                         // CRLF, the Substring calls throw and the result falls back to "-1".
-                        temp = data.Substring(data.IndexOf(key + "="));
-                        temp = temp.Substring(0, temp.IndexOf("\r\n"));
-                        temp = temp.Remove(0, key.Length + 1);
+                        value = data.Substring(data.IndexOf(key + "="));
+                        value = value.Substring(0, value.IndexOf("\r\n"));
+                        value = value.Remove(0, key.Length + 1);
                     }
                     catch
                     {
-                        temp = "-1";
+                        value = "-1";
                     }
                 }
             }
             catch
             {
-                temp = "-1";
+                value = "-1";
             }
-            return temp;
+            return value;
         }
 
 
@@ -522,22 +522,22 @@ namespace WindowsMediaCentreMobileRemote
             {
                 // This runs on a thread-pool thread. currentMedia is written here and read by
                 // guiTimer on the UI thread without any lock.
-                SocketPacket theSockId = (SocketPacket)asyn.AsyncState;
-                int iRx = theSockId.thisSocket.EndReceive(asyn);
+                SocketPacket theSocPkt = (SocketPacket)asyn.AsyncState;
+                int bytesReceived = theSocPkt.thisSocket.EndReceive(asyn);
                 // A receive of 0 bytes means the controller closed the connection.
-                if (iRx == 0)
+                if (bytesReceived == 0)
                 {
                     disconnect();
                     return;
                 }
                 // Only whole lines are parsed. A key=value line split across two reads waits in
                 // partLine until the rest of it arrives.
-                char[] chars = new char[iRx];
-                System.Text.Decoder d = System.Text.Encoding.ASCII.GetDecoder();
-                d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
-                System.String szData = partLine + new System.String(chars);
-                partLine = szData.Substring(szData.LastIndexOf('\n') + 1);
-                parseRecData(szData.Substring(0, szData.Length - partLine.Length));
+                char[] chars = new char[bytesReceived];
+                System.Text.Decoder decoder = System.Text.Encoding.ASCII.GetDecoder();
+                decoder.GetChars(theSocPkt.dataBuffer, 0, bytesReceived, chars, 0);
+                System.String data = partLine + new System.String(chars);
+                partLine = data.Substring(data.LastIndexOf('\n') + 1);
+                parseRecData(data.Substring(0, data.Length - partLine.Length));
                 // Re-arming happens only after data was received and parsed. A non-socket exception
                 // thrown by parseRecData propagates out of the callback and stops further receives.
                 WaitForData();
@@ -731,37 +731,37 @@ namespace WindowsMediaCentreMobileRemote
             // The product is formed before dividing so that integer division does not truncate the
             // ratio to zero. With trackTime 90, screenWidth 480 and trackDuration 180: 90*480 =
             // 43200, and 43200/180 = 240 pixels, half the bar.
-            int temp = currentMedia.trackTime * screenWidth;
+            int progressWidth = currentMedia.trackTime * screenWidth;
 
             // A trackDuration of zero throws here. The caller wraps updateProgress in an empty
             // catch, so the bar simply keeps its last position.
-            temp = temp / currentMedia.trackDuration;
+            progressWidth = progressWidth / currentMedia.trackDuration;
 
             progressBar.Left = 0;
             
-            if ((temp) != 0)
-                progressBar.Width = temp;
+            if ((progressWidth) != 0)
+                progressBar.Width = progressWidth;
             else
                 progressBar.Width = 0;
             // The knob image is 15 pixels wide, so subtracting 7 puts its middle on the progress
             // edge.
-            progPos.Left = temp - 7;
+            progPos.Left = progressWidth - 7;
             // The time bubble follows the progress edge while the edge is at least half a bubble
             // away from either screen side. With a 112-pixel bubble on a 480-pixel screen, that
             // range is 57 to 423.
-            if ((temp > pictureBox17.Width / 2) && (temp < screenWidth - (pictureBox17.Width / 2)))
+            if ((progressWidth > pictureBox17.Width / 2) && (progressWidth < screenWidth - (pictureBox17.Width / 2)))
             {
-                pictureBox17.Left = temp - (pictureBox17.Width / 2);
+                pictureBox17.Left = progressWidth - (pictureBox17.Width / 2);
             }
             // Near the left end the bubble is pinned at 0 so it never slides off screen.
-            if ((temp <= (pictureBox17.Width / 2)))
+            if ((progressWidth <= (pictureBox17.Width / 2)))
             {
                 pictureBox17.Left = 0;
 
             }
 
             // Near the right end the bubble is pinned flush with the right edge: 480 - 112 = 368.
-            if (temp >= (screenWidth - (pictureBox17.Width / 2)))
+            if (progressWidth >= (screenWidth - (pictureBox17.Width / 2)))
             {
                 pictureBox17.Left = screenWidth - pictureBox17.Width;
 
@@ -776,17 +776,17 @@ namespace WindowsMediaCentreMobileRemote
         private int timeSeek(int mouse)
         {
             // This initial value is overwritten at once. Only trackd feeds the result.
-            int temp = currentMedia.trackTime;
+            int position = currentMedia.trackTime;
             int trackd = currentMedia.trackDuration;
 
             // The position is scaled to a whole percent first, then applied to the duration, so
             // the result moves in 1% steps of the track. With mouse 240 on a 480 screen and a 200
             // s track: 24000/480 = 50%, and 200*50/100 = 100 s.
-            temp = mouse * 100;
-            temp =temp/ screenWidth;
-            temp = trackd * temp;
-            temp = temp / 100;
-            return temp;
+            position = mouse * 100;
+            position =position/ screenWidth;
+            position = trackd * position;
+            position = position / 100;
+            return position;
         }
 
 
@@ -794,11 +794,11 @@ namespace WindowsMediaCentreMobileRemote
         {
             // The seek follows the global pointer X rather than coordinates relative to any
             // control. That only matches the bar while the bar starts at the left screen edge.
-            int temp = System.Windows.Forms.Control.MousePosition.X;
-            progressBar.Width = temp;
+            int mouseX = System.Windows.Forms.Control.MousePosition.X;
+            progressBar.Width = mouseX;
             // While dragging, the knob is offset by 12 pixels, not the 7 used by updateProgress.
-            progPos.Left = temp - 12;
-            int seconds = timeSeek(temp);
+            progPos.Left = mouseX - 12;
+            int seconds = timeSeek(mouseX);
             int hours, minutes, sec;
             string strHr, strMin, strSec;
             {
@@ -826,17 +826,17 @@ namespace WindowsMediaCentreMobileRemote
                 // refreshed here on every 20 ms tick while dragging.
                 updateTime = strHr + strMin + strSec; ;
 
-                if ((temp > pictureBox17.Width / 2) && (temp < screenWidth - (pictureBox17.Width / 2)))
+                if ((mouseX > pictureBox17.Width / 2) && (mouseX < screenWidth - (pictureBox17.Width / 2)))
                 {
-                    pictureBox17.Left = temp - (pictureBox17.Width / 2);
+                    pictureBox17.Left = mouseX - (pictureBox17.Width / 2);
                 }
-                if ((temp <= (pictureBox17.Width / 2)))
+                if ((mouseX <= (pictureBox17.Width / 2)))
                 {
                     pictureBox17.Left = 0;
 
                 }
 
-                if (temp >= (screenWidth - (pictureBox17.Width / 2)))
+                if (mouseX >= (screenWidth - (pictureBox17.Width / 2)))
                 {
                     pictureBox17.Left = screenWidth - pictureBox17.Width;
 
@@ -1284,22 +1284,22 @@ namespace WindowsMediaCentreMobileRemote
         private void volTimer_Tick(object sender, EventArgs e)
         {
 
-            int loc = System.Windows.Forms.Control.MousePosition.X;
+            int mouseX = System.Windows.Forms.Control.MousePosition.X;
             // The X position is mapped onto a 0..50 volume range and then clamped. On a 480-pixel
             // screen the divisor is 360: at X 240, 24000/360 = 66, then 66/2 = 33, minus 8 gives
             // 25.
-            int temp = loc * 100 / (screenWidth - (screenWidth / 4)) / 2 - 8;
-            if (temp > 50)
+            int volume = mouseX * 100 / (screenWidth - (screenWidth / 4)) / 2 - 8;
+            if (volume > 50)
             {
-                temp = 50;
+                volume = 50;
             }
-            if (temp < 0)
+            if (volume < 0)
             {
-                temp = 0;
+                volume = 0;
             }
 
 
-            globalvolume = temp;
+            globalvolume = volume;
 
 
 
@@ -1432,7 +1432,7 @@ namespace WindowsMediaCentreMobileRemote
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
-            int temp_ = 0;
+            int wrapIndex = 0;
             // Track, artist and album text is painted only when the touch d-pad is hidden, because
             // the pad covers that area.
             if (!touchDpadEnabled)
@@ -1484,19 +1484,19 @@ namespace WindowsMediaCentreMobileRemote
                             // characters. A second line longer than the limit is truncated, and
                             // anything beyond that is dropped. For example, with cuttoffL 25 and a
                             // space at index 19, the first line holds 20 characters.
-                            temp_ = currentMedia.trackName.Substring(0, cuttoffL).LastIndexOf(" ") + 1;
+                            wrapIndex = currentMedia.trackName.Substring(0, cuttoffL).LastIndexOf(" ") + 1;
                         }
-                        if (temp_ > 0)
+                        if (wrapIndex > 0)
                         {
-                            e.Graphics.DrawString(currentMedia.trackName.Substring(0, temp_), new Font("Calibri", 14, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 170);
+                            e.Graphics.DrawString(currentMedia.trackName.Substring(0, wrapIndex), new Font("Calibri", 14, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 170);
 
-                            if (currentMedia.trackName.Substring(temp_).Length < cuttoffL)
+                            if (currentMedia.trackName.Substring(wrapIndex).Length < cuttoffL)
                             {
-                                e.Graphics.DrawString(currentMedia.trackName.Substring(temp_), new Font("Calibri", 14, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 220);
+                                e.Graphics.DrawString(currentMedia.trackName.Substring(wrapIndex), new Font("Calibri", 14, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 220);
                             }
                             else
                             {
-                                e.Graphics.DrawString(currentMedia.trackName.Substring(temp_, cuttoffL), new Font("Calibri", 14, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 220);
+                                e.Graphics.DrawString(currentMedia.trackName.Substring(wrapIndex, cuttoffL), new Font("Calibri", 14, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 220);
                             }
                         }
                         else
@@ -1514,8 +1514,8 @@ namespace WindowsMediaCentreMobileRemote
                         }
 
                     }
-                    // temp_ is reset so the artist wrap does not reuse the track's break index.
-                    temp_ = 0;
+                    // wrapIndex is reset so the artist wrap does not reuse the track's break index.
+                    wrapIndex = 0;
                     if (currentMedia.artistName.Length < cuttoffS)
                     {
                         e.Graphics.DrawString(currentMedia.artistName, new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 300);
@@ -1524,19 +1524,19 @@ namespace WindowsMediaCentreMobileRemote
                     {
                         if (currentMedia.artistName.Contains(" "))
                         {
-                            temp_ = currentMedia.artistName.Substring(0, cuttoffS).LastIndexOf(" ") + 1;
+                            wrapIndex = currentMedia.artistName.Substring(0, cuttoffS).LastIndexOf(" ") + 1;
                         }
-                        if (temp_ > 0)
+                        if (wrapIndex > 0)
                         {
 
-                            e.Graphics.DrawString(currentMedia.artistName.Substring(0, temp_), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 300);
-                            if (currentMedia.artistName.Substring(temp_).Length < cuttoffS)
+                            e.Graphics.DrawString(currentMedia.artistName.Substring(0, wrapIndex), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 300);
+                            if (currentMedia.artistName.Substring(wrapIndex).Length < cuttoffS)
                             {
-                                e.Graphics.DrawString(currentMedia.artistName.Substring(temp_), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 340);
+                                e.Graphics.DrawString(currentMedia.artistName.Substring(wrapIndex), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 340);
                             }
                             else
                             {
-                                e.Graphics.DrawString(currentMedia.artistName.Substring(temp_, cuttoffS), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 340);
+                                e.Graphics.DrawString(currentMedia.artistName.Substring(wrapIndex, cuttoffS), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 340);
                             }
                         }
                         else
@@ -1555,8 +1555,8 @@ namespace WindowsMediaCentreMobileRemote
                         }
 
                     }
-                    // temp_ is reset again for the album name for the same reason.
-                    temp_ = 0;
+                    // wrapIndex is reset again for the album name for the same reason.
+                    wrapIndex = 0;
                     if (currentMedia.mediaName.Length < cuttoffS)
                     {
                         e.Graphics.DrawString(currentMedia.mediaName, new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 400);
@@ -1565,18 +1565,18 @@ namespace WindowsMediaCentreMobileRemote
                     {
                         if (currentMedia.mediaName.Contains(" "))
                         {
-                            temp_ = currentMedia.mediaName.Substring(0, cuttoffS).LastIndexOf(" ") + 1;
+                            wrapIndex = currentMedia.mediaName.Substring(0, cuttoffS).LastIndexOf(" ") + 1;
                         }
-                        if (temp_ > 0)
+                        if (wrapIndex > 0)
                         {
-                            e.Graphics.DrawString(currentMedia.mediaName.Substring(0, temp_), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 400);
-                            if (currentMedia.mediaName.Substring(temp_).Length < cuttoffS)
+                            e.Graphics.DrawString(currentMedia.mediaName.Substring(0, wrapIndex), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 400);
+                            if (currentMedia.mediaName.Substring(wrapIndex).Length < cuttoffS)
                             {
-                                e.Graphics.DrawString(currentMedia.mediaName.Substring(temp_), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 440);
+                                e.Graphics.DrawString(currentMedia.mediaName.Substring(wrapIndex), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 440);
                             }
                             else
                             {
-                                e.Graphics.DrawString(currentMedia.mediaName.Substring(temp_, cuttoffS), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 440);
+                                e.Graphics.DrawString(currentMedia.mediaName.Substring(wrapIndex, cuttoffS), new Font("Calibri", 12, FontStyle.Regular), new SolidBrush(System.Drawing.Color.FromArgb(213, 228, 240)), 10, 440);
                             }
                         }
                         else
