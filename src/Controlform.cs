@@ -641,11 +641,9 @@ namespace WindowsMediaCentreMobileRemote
                         // Times are formatted as m:ss, or h:mm:ss once an hour is reached. For
                         // example, 3725 s gives "1:02:05" and 65 s gives "1:05". Hours wrap at 24
                         // because only time.Hours is used.
-                        TimeSpan time = TimeSpan.FromSeconds(System.Convert.ToInt32(currentMedia.trackTime));
+                        TimeSpan time = TimeSpan.FromSeconds(currentMedia.trackTime);
                         hours = time.Hours;
-                        time = TimeSpan.FromSeconds(System.Convert.ToInt32(currentMedia.trackTime));
                         minutes = time.Minutes;
-                        time = TimeSpan.FromSeconds(System.Convert.ToInt32(currentMedia.trackTime));
                         seconds = time.Seconds;
                         strHr = hours.ToString() + ":";
                         strMin = minutes.ToString() + ":";
@@ -662,14 +660,12 @@ namespace WindowsMediaCentreMobileRemote
                         {
                             strSec = "0" + seconds.ToString();
                         }
-                        updateTime = strHr + strMin + strSec; ;
+                        updateTime = strHr + strMin + strSec;
 
 
-                        time = TimeSpan.FromSeconds(System.Convert.ToInt32(currentMedia.trackDuration));
+                        time = TimeSpan.FromSeconds(currentMedia.trackDuration);
                         hours = time.Hours;
-                        time = TimeSpan.FromSeconds(System.Convert.ToInt32(currentMedia.trackDuration));
                         minutes = time.Minutes;
-                        time = TimeSpan.FromSeconds(System.Convert.ToInt32(currentMedia.trackDuration));
                         seconds = time.Seconds;
                         strHr = hours.ToString() + ":";
                         strMin = minutes.ToString() + ":";
@@ -775,15 +771,13 @@ namespace WindowsMediaCentreMobileRemote
 
         private int timeSeek(int mouse)
         {
-            // This initial value is overwritten at once. Only trackd feeds the result.
-            int position = currentMedia.trackTime;
             int trackd = currentMedia.trackDuration;
 
             // The position is scaled to a whole percent first, then applied to the duration, so
             // the result moves in 1% steps of the track. With mouse 240 on a 480 screen and a 200
             // s track: 24000/480 = 50%, and 200*50/100 = 100 s.
-            position = mouse * 100;
-            position =position/ screenWidth;
+            int position = mouse * 100;
+            position = position / screenWidth;
             position = trackd * position;
             position = position / 100;
             return position;
@@ -804,9 +798,8 @@ namespace WindowsMediaCentreMobileRemote
             {
                 TimeSpan time = TimeSpan.FromSeconds(seconds);
                 hours = time.Hours;
-                time = TimeSpan.FromSeconds(seconds);
                 minutes = time.Minutes;
-                sec = TimeSpan.FromSeconds(seconds).Seconds;
+                sec = time.Seconds;
                 strHr = hours.ToString() + ":";
                 strMin = minutes.ToString() + ":";
                 strSec = sec.ToString();
@@ -824,7 +817,7 @@ namespace WindowsMediaCentreMobileRemote
                 }
                 // updateTime is the text that pictureBox17_Paint draws inside the bubble. It is
                 // refreshed here on every 20 ms tick while dragging.
-                updateTime = strHr + strMin + strSec; ;
+                updateTime = strHr + strMin + strSec;
 
                 if ((mouseX > pictureBox17.Width / 2) && (mouseX < screenWidth - (pictureBox17.Width / 2)))
                 {
@@ -1188,8 +1181,7 @@ namespace WindowsMediaCentreMobileRemote
                 // missing resource makes Bitmap throw, and null is returned.
                 System.IO.Stream strm = myAssembly.GetManifestResourceStream("WindowsMediaCentreMobileRemote.images." + filename);
                 // create a bitmap object with the desired image:
-                Bitmap img = new Bitmap(strm);
-                return img;
+                return new Bitmap(strm);
             }
             catch
             {

@@ -63,8 +63,7 @@ namespace WindowsMediaCentreMobileRemote
                     thisExe.GetManifestResourceStream(
                         "WindowsMediaCentreMobileRemote.images." +
                         filename);
-                Bitmap image = new Bitmap(imageStream);
-                return image;
+                return new Bitmap(imageStream);
             }
             catch
             {
